@@ -1060,11 +1060,11 @@ namespace Sims4ModManage
         {
             // Nothing in this form sets isRename. Activated fires again when a modal dialog closes
             // and focus comes back, which is when the tree is rebuilt from disk.
+            // NewsSpeed is in seconds and the timer interval is in milliseconds: 3 becomes
+            // 3000.
+            this.timer1.Interval = NewsSpeed * 1000;
             if (isRename)
             {
-                // NewsSpeed is in seconds and the timer interval is in milliseconds: 3 becomes
-                // 3000.
-                this.timer1.Interval = NewsSpeed * 1000;
                 tvSims4Package.SelectedNode.Text = NewFileName;
                 isRename = false;
                 tvSims4Package.Nodes.Clear();
@@ -1538,7 +1538,7 @@ namespace Sims4ModManage
                 {
                     // All callers shown pass isRoot false, so Text is the last path segment:
                     // "...\Mods\Hair" gives "Hair".
-                    Text = text.Substring(text.LastIndexOf("\\") + 1);
+                    Text = Path.GetFileName(text);
                 }
             }
 
