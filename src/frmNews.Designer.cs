@@ -38,7 +38,7 @@ namespace Sims4ModManage
             this.lnkUrl.TabIndex = 1;
             this.lnkUrl.TabStop = true;
             this.lnkUrl.Text = "查看详细内容";
-            this.lnkUrl.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lnkUrl.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lnkUrl.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkUrl_LinkClicked);
             // 
             // frmNews

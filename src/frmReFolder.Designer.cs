@@ -39,6 +39,7 @@ namespace Sims4ModManage
             this.txtOldName.ReadOnly = true;
             this.txtOldName.Size = new System.Drawing.Size(231, 21);
             this.txtOldName.TabIndex = 1;
+            this.txtOldName.TabStop = false;
             // 
             // lblNewName
             // 

@@ -50,7 +50,6 @@ namespace Sims4ModManage
             // 
             this.lbBadPackage.FormattingEnabled = true;
             this.lbBadPackage.HorizontalScrollbar = true;
-            this.lbBadPackage.ItemHeight = 12;
             this.lbBadPackage.Location = new System.Drawing.Point(12, 150);
             this.lbBadPackage.Name = "lbBadPackage";
             this.lbBadPackage.Size = new System.Drawing.Size(400, 160);
