@@ -76,6 +76,7 @@ namespace Sims4ModManage.Tests
         public void TickerSpeed_TakesEffectWhenMainWindowIsActivated()
         {
             frmMain main = TestUtil.NewMainWindow();
+            frmMain.isRename = false;
             frmMain.NewsSpeed = 6;
 
             TestUtil.Call(main, "frmMain_Activated", null, EventArgs.Empty);
