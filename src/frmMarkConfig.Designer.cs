@@ -41,18 +41,13 @@ namespace Sims4ModManage
             this.lblLevel.Name = "lblLevel";
             this.lblLevel.Size = new System.Drawing.Size(101, 12);
             this.lblLevel.TabIndex = 1;
-            this.lblLevel.Text = "文件夹层数(含Mods):";
+            this.lblLevel.Text = "子文件夹层数:";
             // 
             // nudLevel
             // 
             this.nudLevel.Location = new System.Drawing.Point(130, 222);
             this.nudLevel.Maximum = new decimal(new int[] {
             5,
-            0,
-            0,
-            0});
-            this.nudLevel.Minimum = new decimal(new int[] {
-            1,
             0,
             0,
             0});

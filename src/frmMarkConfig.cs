@@ -26,13 +26,13 @@ namespace Sims4ModManage
         }
 
         /// <summary>
-        /// 生成游戏标准的 Resource.cfg 内容，每层文件夹一行
+        /// 生成游戏标准的 Resource.cfg 内容，Mods 及其下每层子文件夹一行
         /// </summary>
         private void btnCreate_Click(object sender, EventArgs e)
         {
             string config = "Priority 500" + Environment.NewLine;
             string folder = "";
-            for (int i = 0; i < nudLevel.Value; i++)
+            for (int i = 0; i <= nudLevel.Value; i++)
             {
                 config += "PackedFile " + folder + "*.package" + Environment.NewLine;
                 folder += "*/";

@@ -62,7 +62,7 @@ namespace Sims4ModManage.Tests
 
             TestUtil.Click(form, "btnCreate_Click");
             TextBox config = TestUtil.Get<TextBox>(form, "txtConfig");
-            Assert.Equal("Priority 500\nPackedFile *.package\nPackedFile */*.package\n", config.Text.Replace("\r\n", "\n"));
+            Assert.Equal("Priority 500\nPackedFile *.package\nPackedFile */*.package\nPackedFile */*/*.package\n", config.Text.Replace("\r\n", "\n"));
             config.Text += "PackedFile extra/*.package";
             using (new MessageBoxes())
             {
