@@ -7,8 +7,7 @@ namespace Sims4ModManage
     public partial class frmCacheClean : Form
     {
         // 游戏在其文档目录下生成的缓存文件和文件夹
-        private static readonly string[] CacheFiles = { "localthumbcache.package", "avatarcache.package" };
-        private static readonly string[] CacheFolders = { "cache", "cachestr", "onlinethumbnailcache" };
+        private static readonly string[] CacheItems = { "localthumbcache.package", "avatarcache.package", "cache", "cachestr", "onlinethumbnailcache" };
 
         public frmCacheClean()
         {
@@ -26,18 +25,12 @@ namespace Sims4ModManage
         private void GetCache()
         {
             clbCache.Items.Clear();
-            foreach (string file in CacheFiles)
+            foreach (string item in CacheItems)
             {
-                if (File.Exists(frmMain.TS4ModPath + "\\" + file))
+                string path = frmMain.TS4ModPath + "\\" + item;
+                if (File.Exists(path) || Directory.Exists(path))
                 {
-                    clbCache.Items.Add(file);
-                }
-            }
-            foreach (string folder in CacheFolders)
-            {
-                if (Directory.Exists(frmMain.TS4ModPath + "\\" + folder))
-                {
-                    clbCache.Items.Add(folder);
+                    clbCache.Items.Add(item);
                 }
             }
             lblInfo.Text = clbCache.Items.Count > 0 ? "请勾选要删除的缓存：" : "没有找到游戏缓存文件。";

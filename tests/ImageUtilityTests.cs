@@ -88,9 +88,7 @@ namespace Sims4ModManage.Tests
             string mods = TestUtil.NewModsFolder();
             Directory.CreateDirectory(Path.Combine(mods, "Pics"));
             File.WriteAllBytes(Path.Combine(mods, "Pics", "shot.png"), Png(6, 2));
-            frmMain main = TestUtil.NewMainWindow();
-            main.GetFolders(frmMain.TS4ModPath + frmMain.Subpath);
-            TestUtil.Get<TreeView>(main, "tvSims4Package").SelectedNode = TestUtil.Node(main, "Pics");
+            frmMain main = TestUtil.MainWindowOn("Pics");
             ListView list = TestUtil.Get<ListView>(main, "lvSims4Package");
             PictureBox picture = TestUtil.Get<PictureBox>(main, "pbPic");
 

@@ -52,9 +52,7 @@ namespace Sims4ModManage.Tests
         static frmMain Drop(string mods, Action<frmMain> options, params string[] files)
         {
             Directory.CreateDirectory(Path.Combine(mods, "Hair"));
-            frmMain main = TestUtil.NewMainWindow();
-            main.GetFolders(frmMain.TS4ModPath + frmMain.Subpath);
-            TestUtil.Get<TreeView>(main, "tvSims4Package").SelectedNode = TestUtil.Node(main, "Hair");
+            frmMain main = TestUtil.MainWindowOn("Hair");
             options(main);
             TestUtil.Set(main, "InstallFiles", files);
             TestUtil.Call(main, "bwInstallMod_DoWork", null, null);

@@ -41,10 +41,8 @@ namespace Sims4ModManage.Tests
             string mods = TestUtil.NewModsFolder();
             Directory.CreateDirectory(Path.Combine(mods, "Hair"));
             File.WriteAllBytes(Path.Combine(mods, "Hair", "hair.package"), new byte[10]);
-            frmMain main = TestUtil.NewMainWindow();
+            frmMain main = TestUtil.MainWindowOn("Hair");
             TestUtil.Set(main, "txtModsPath", new Label { Text = frmMain.TS4ModPath });
-            main.GetFolders(frmMain.TS4ModPath + frmMain.Subpath);
-            TestUtil.Get<TreeView>(main, "tvSims4Package").SelectedNode = TestUtil.Node(main, "Hair");
             ListView list = TestUtil.Get<ListView>(main, "lvSims4Package");
 
             list.Items[0].Selected = true;

@@ -67,6 +67,15 @@ namespace Sims4ModManage.Tests
             }
         }
 
+        /// <summary>A main window listing the Mods folder, with the folder named selected in its tree.</summary>
+        public static frmMain MainWindowOn(string folder)
+        {
+            frmMain main = NewMainWindow();
+            main.GetFolders(frmMain.TS4ModPath + frmMain.Subpath);
+            Get<TreeView>(main, "tvSims4Package").SelectedNode = Node(main, folder);
+            return main;
+        }
+
         public static TreeNode Node(frmMain main, string text)
         {
             foreach (TreeNode node in Get<TreeView>(main, "tvSims4Package").Nodes)
