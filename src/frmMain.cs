@@ -765,6 +765,7 @@ namespace Sims4ModManage
             }
             File.Delete(Application.StartupPath + "\\tmp.dat");
             File.Delete(Application.StartupPath + "\\tmp.png");
+            this.FormClosing -= new FormClosingEventHandler(this.frmMain_FormClosing);
             Application.Exit();                                                              //退出程序
             #endregion
         }

@@ -1,5 +1,7 @@
+using System;
 using System.IO;
 using System.Windows.Forms;
+using Sims4ModManage.Properties;
 using Xunit;
 
 namespace Sims4ModManage.Tests
@@ -53,6 +55,26 @@ namespace Sims4ModManage.Tests
             TestUtil.Click(main, "tsmiDisabled_Click");
             Assert.True(File.Exists(Path.Combine(mods, "Hair", "hair.package")));
             Assert.False(File.Exists(Path.Combine(mods, "Hair", "hair.package.disabled")));
+        }
+
+        [Fact]
+        public void Close_SavesOptionsAndReturns()
+        {
+            TestUtil.NewModsFolder();
+            frmMain main = TestUtil.NewMainWindow();
+            TestUtil.Get<CheckBox>(main, "chkboxViewFloderSize").Checked = true;
+            TestUtil.Get<CheckBox>(main, "chboxValidation").Checked = false;
+            // Shown (so that Application.Exit closes it too) but not started: Load would use $HOME.
+            main.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "frmMain_Load");
+            main.Show();
+
+            main.Close();
+            Application.DoEvents();                 // takes the quit message Application.Exit posts
+
+            Settings.Default.Reload();
+            Assert.True(Settings.Default.FolderSize);
+            Assert.False(Settings.Default.DBPF);
+            Assert.True(main.IsDisposed);
         }
     }
 }
