@@ -60,7 +60,6 @@ namespace Sims4ModManage.Tests
         [Fact]
         public void Close_SavesOptionsAndReturns()
         {
-            TestUtil.NewModsFolder();
             frmMain main = TestUtil.NewMainWindow();
             TestUtil.Get<CheckBox>(main, "chkboxViewFloderSize").Checked = true;
             TestUtil.Get<CheckBox>(main, "chboxValidation").Checked = false;
