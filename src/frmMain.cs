@@ -758,7 +758,7 @@ namespace Sims4ModManage
             Settings.Default.Save();
             #endregion
             #region 退出逻辑控制，在托管环境中还原相关资源
-            ImageUtility im = new ImageUtility();
+            ImageUtility im = iu;
             if(im.msPng != null)
             {
                 im.msPng.Dispose();
@@ -917,6 +917,14 @@ namespace Sims4ModManage
                         }
                     }
                     File.Delete(deletePath);
+                    if (tvSims4Package.SelectedNode != null)
+                    {
+                        // GetFolders would add the folder's subfolders as root nodes; the selected
+                        // folder is listed again as selecting it does.
+                        tvSims4Package_AfterSelect(tvSims4Package, new TreeViewEventArgs(tvSims4Package.SelectedNode));
+                        return;
+                    }
+                    tvSims4Package.Nodes.Clear();
                     lvSims4Package.Columns.Clear();
                     GetFolders(Path.GetDirectoryName(deletePath));
                 }
@@ -1023,7 +1031,7 @@ namespace Sims4ModManage
             }
             else
             {
-                switch (fi.Extension)
+                switch (fi.Extension.ToLower())
                 {
                     case ".package":
                     case ".zip":
@@ -1033,6 +1041,14 @@ namespace Sims4ModManage
                         break;
                 }
             }
+            if (tvSims4Package.SelectedNode != null)
+            {
+                // GetFolders would add the folder's subfolders as root nodes; the selected folder
+                // is listed again as selecting it does.
+                tvSims4Package_AfterSelect(tvSims4Package, new TreeViewEventArgs(tvSims4Package.SelectedNode));
+                return;
+            }
+            tvSims4Package.Nodes.Clear();
             lvSims4Package.Columns.Clear();
             GetFolders(Path.GetDirectoryName(disPath));
         }
@@ -1097,8 +1113,9 @@ namespace Sims4ModManage
                     Directory.CreateDirectory(path);
                 // The tree stays locked while WinRAR runs, so the target folder cannot change
                 // mid-install.
-                tvSims4Package.Enabled = false;           // 禁用窗体中TV包菜单防止安装过程中菜单乱顺序
-                lblMsn.Text = rarPath + " 安装中...";
+                // UnRAR runs in bwInstallMod, so the form's controls are changed on their own thread.
+                Invoke((MethodInvoker)delegate { tvSims4Package.Enabled = false; });           // 禁用窗体中TV包菜单防止安装过程中菜单乱顺序
+                Invoke((MethodInvoker)delegate { lblMsn.Text = rarPath + " 安装中..."; });
                 ProcessStartInfo rarProcessInfo = new ProcessStartInfo();
                 rarProcessInfo.FileName = WinraRegClass;
                 // WinRAR switches: x extracts with folder paths, -o+ overwrites existing files,
@@ -1113,7 +1130,7 @@ namespace Sims4ModManage
                 if (rartorProcess.HasExited)
                 {
                     retflag = true;
-                    tvSims4Package.Enabled = true;     // 解压完成启用窗体中TV包菜
+                    Invoke((MethodInvoker)delegate { tvSims4Package.Enabled = true; });     // 解压完成启用窗体中TV包菜
                 }
                 rartorProcess.Close();
             }
@@ -1147,7 +1164,8 @@ namespace Sims4ModManage
                 OtherFilePath = Application.StartupPath + "\\";
             }
 
-            lblMsn.Text = filename + " 安装中...";
+            // Unpack7Zip runs in bwInstallMod, so the label is changed on its own thread.
+            Invoke((MethodInvoker)delegate { lblMsn.Text = filename + " 安装中..."; });
             // The bundled 7-Zip executable and libraries are written next to the tool for each
             // extraction and removed afterwards. This needs write access to the startup folder.
             File.WriteAllBytes(OtherFilePath + "7z.exe", Resources.x86_7z);
@@ -1170,7 +1188,7 @@ namespace Sims4ModManage
             File.Delete(OtherFilePath + "7z.exe");
             File.Delete(OtherFilePath + "7z.dll");
             File.Delete(OtherFilePath + "7-zip.dll");
-            lblMsn.Text = "";
+            Invoke((MethodInvoker)delegate { lblMsn.Text = ""; });
         }
 
 
@@ -1206,11 +1224,12 @@ namespace Sims4ModManage
             {
                 ModFile = new FileInfo(InPath);
                 // Dropped files go into the folder selected in the tree, not the node under the
-                // drop point. With nothing selected this throws inside the worker.
-                // RunWorkerCompleted still re-enables and reloads the tree.
-                InstallPath = TS4ModPath + Subpath + tvSims4Package.SelectedNode.FullPath;
-                // Extension without its dot, lower-cased, so "Pack.RAR" gives "rar".
-                switch (ModFile.Extension.Substring(1, (ModFile.Extension.Length - 1)).ToLower())
+                // drop point; the tree is read on its own thread. With nothing selected this
+                // throws inside the worker. RunWorkerCompleted still re-enables and reloads the tree.
+                InstallPath = TS4ModPath + Subpath + (string)Invoke(new Func<string>(() => tvSims4Package.SelectedNode.FullPath));
+                // Extension without its dot, lower-cased, so "Pack.RAR" gives "rar"; a folder or a
+                // file without one gives "" and is ignored.
+                switch (ModFile.Extension.TrimStart('.').ToLower())
                 {
                     // 安装个人打包压缩包的MOD文件
                     case "rar":
@@ -1238,7 +1257,7 @@ namespace Sims4ModManage
                         {
                             if (UnRAR(InstallPath, ModFile.FullName))
                             {
-                                lblMsn.Text = "";
+                                Invoke((MethodInvoker)delegate { lblMsn.Text = ""; });
                             }
                         }
                         else
@@ -1319,7 +1338,8 @@ namespace Sims4ModManage
         /// </summary>
         private void getNews()
         {
-            if (dtNews != null && dtNews.Rows.Count > 0)
+            // While bwNews replaces and fills dtNews the shown item stays.
+            if (!bwNews.IsBusy && dtNews != null && dtNews.Rows.Count > 0)
             {
                 NewsTitle = dtNews.Rows[count][0].ToString();                                //通知标题
                 lblSims4News.Text = dtNews.Rows[count][0].ToString();
@@ -1363,6 +1383,7 @@ namespace Sims4ModManage
         private void SetTable()
         {
             dtNews = new DataTable("Sims4News");            // 新闻表格
+            count = 0;                                      // 新表格从第一条资讯开始
             // Column order is fixed: getNews and bwNews_DoWork address these columns by index 0–3,
             // not by name.
             dtNews.Columns.Add("Title", System.Type.GetType("System.String"));
@@ -1394,7 +1415,10 @@ namespace Sims4ModManage
                 // With no resolver, DTDs and external entities named in the downloaded XML are not
                 // fetched.
                 dom.XmlResolver = null;
-                dom.Load(wc.OpenRead(Sims4News));                         //通过指定的xml文件读取内容
+                using (Stream news = wc.OpenRead(Sims4News))
+                {
+                    dom.Load(news);                                       //通过指定的xml文件读取内容
+                }
 
                 SetTable();                                               // 设置资讯表格
 
@@ -1418,7 +1442,7 @@ namespace Sims4ModManage
                         dtNews.Rows.Add(dr);
                     }
                 }
-                wc = null;
+                wc.Dispose();
                 // Read by bwNews_RunWorkerCompleted on the UI thread once the worker ends.
                 IsNewsInfo = true;
             }

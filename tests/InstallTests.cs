@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.IO.Compression;
 using System.Windows.Forms;
@@ -48,15 +49,28 @@ namespace Sims4ModManage.Tests
             Assert.False(DBPF.isSims4DBPF(file + ".missing"));
         }
 
-        /// <summary>Drops the files on the tree with "Hair" selected, as bwInstallMod runs them.</summary>
-        static frmMain Drop(string mods, Action<frmMain> options, params string[] files)
+        /// <summary>Drops the files on the tree with "Hair" selected and waits for bwInstallMod.</summary>
+        static void Drop(string mods, Action<frmMain> options, params string[] files)
         {
             Directory.CreateDirectory(Path.Combine(mods, "Hair"));
             frmMain main = TestUtil.MainWindowOn("Hair");
             options(main);
-            TestUtil.Set(main, "InstallFiles", files);
-            TestUtil.Call(main, "bwInstallMod_DoWork", null, null);
-            return main;
+            BackgroundWorker worker = TestUtil.Get<BackgroundWorker>(main, "bwInstallMod");
+            // As under a debugger on Windows: a control used from the worker's thread throws.
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
+            {
+                TestUtil.Call(main, "tvSims4Package_DragDrop", null,
+                    new DragEventArgs(new DataObject(DataFormats.FileDrop, files), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                while (worker.IsBusy)
+                {
+                    Application.DoEvents();
+                }
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = false;
+            }
         }
 
         [Fact]

@@ -41,17 +41,20 @@ namespace Sims4ModManage.Tests
         public void FileMenu_DisablesAndEnablesMod()
         {
             string mods = TestUtil.NewModsFolder();
-            Directory.CreateDirectory(Path.Combine(mods, "Hair"));
+            Directory.CreateDirectory(Path.Combine(mods, "Hair", "Long"));
             File.WriteAllBytes(Path.Combine(mods, "Hair", "hair.package"), new byte[10]);
             frmMain main = TestUtil.MainWindowOn("Hair");
             TestUtil.Set(main, "txtModsPath", new Label { Text = frmMain.TS4ModPath });
             ListView list = TestUtil.Get<ListView>(main, "lvSims4Package");
 
-            list.Items[0].Selected = true;
+            list.Items[1].Selected = true;
             TestUtil.Click(main, "tsmiDisabled_Click");
             Assert.True(File.Exists(Path.Combine(mods, "Hair", "hair.package.disabled")));
+            // The tree keeps its one root, and the list shows "Hair" again.
+            Assert.Single(TestUtil.Get<TreeView>(main, "tvSims4Package").Nodes);
+            Assert.Equal("hair.package.disabled", list.Items[1].Text);
 
-            list.Items[0].Selected = true;
+            list.Items[1].Selected = true;
             TestUtil.Click(main, "tsmiDisabled_Click");
             Assert.True(File.Exists(Path.Combine(mods, "Hair", "hair.package")));
             Assert.False(File.Exists(Path.Combine(mods, "Hair", "hair.package.disabled")));
