@@ -1533,7 +1533,11 @@ namespace Sims4ModManage
             // 判断是否获取资讯配置文件并更新
             if (chboxSims4News.Checked)
             {
-                bwNews.RunWorkerAsync();
+                // A fetch still running shows its result when it ends, as the box is checked again.
+                if (!bwNews.IsBusy)
+                {
+                    bwNews.RunWorkerAsync();
+                }
                 timer1.Enabled = true;
             }
             else

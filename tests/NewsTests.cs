@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Data;
 using System.Net;
 using System.Net.Sockets;
@@ -69,6 +70,35 @@ namespace Sims4ModManage.Tests
             frmMain main = FetchThroughProxy(port);
 
             Assert.Equal("获取失败！请确认网络是否连接！", TestUtil.Get<LinkLabel>(main, "lblSims4News").Text);
+            Assert.Equal("error", frmMain.NewsType);
+        }
+
+        [Fact]
+        public void NewsBox_CheckedAgainWhileFetchRunsKeepsThatFetch()
+        {
+            // A proxy that takes the connection and never answers keeps bwNews busy.
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            frmMain.isProxy = true;
+            frmMain.ProxyAddress = "127.0.0.1";
+            frmMain.ProxyPort = ((IPEndPoint)listener.LocalEndpoint).Port.ToString();
+            frmMain main = TestUtil.NewMainWindow();
+            CheckBox box = TestUtil.Get<CheckBox>(main, "chboxSims4News");
+            BackgroundWorker worker = TestUtil.Get<BackgroundWorker>(main, "bwNews");
+
+            foreach (bool check in new[] { true, false, true })
+            {
+                box.Checked = check;
+                TestUtil.Call(main, "chboxSims4News_MouseClick", null, null);
+            }
+
+            Assert.True(worker.IsBusy);
+            Assert.True(TestUtil.Get<System.Windows.Forms.Timer>(main, "timer1").Enabled);
+            listener.Stop();
+            while (worker.IsBusy)
+            {
+                Application.DoEvents();
+            }
             Assert.Equal("error", frmMain.NewsType);
         }
 
