@@ -775,8 +775,8 @@ namespace Sims4ModManage
             // 
             this.bwPngList.WorkerReportsProgress = true;
             this.bwPngList.WorkerSupportsCancellation = true;
-            this.bwPngList.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bkwPngList_DoWork);
-            this.bwPngList.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bkwPngList_RunWorkerCompleted);
+            this.bwPngList.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bwPngList_DoWork);
+            this.bwPngList.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bwPngList_RunWorkerCompleted);
             // 
             // timer1
             // 

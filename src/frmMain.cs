@@ -584,7 +584,7 @@ namespace Sims4ModManage
                                     // 获取所选菜单 Package 的图片资源信息
                                     bwPngList.RunWorkerAsync();
                                     // The tree and list stay disabled until
-                                    // bkwPngList_RunWorkerCompleted re-enables them. That prevents
+                                    // bwPngList_RunWorkerCompleted re-enables them. That prevents
                                     // a second selection from starting the worker while it is
                                     // busy.
                                     tvSims4Package.Enabled = false;
@@ -774,7 +774,7 @@ namespace Sims4ModManage
         /// <summary>
         /// 线程中加载Package的Png文件列表
         /// </summary>
-        private void bkwPngList_DoWork(object sender, DoWorkEventArgs e)
+        private void bwPngList_DoWork(object sender, DoWorkEventArgs e)
         {
             if (filepath != null && filepath != "")
             {
@@ -786,7 +786,7 @@ namespace Sims4ModManage
         /// <summary>
         /// 完成Png文件数据表传输至DataGridView显示
         /// </summary>
-        private void bkwPngList_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void bwPngList_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             if (filepath != null && filepath != "")
             {

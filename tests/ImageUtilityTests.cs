@@ -41,8 +41,8 @@ namespace Sims4ModManage.Tests
             frmMain main = TestUtil.NewMainWindow();
             TestUtil.Set(main, "filepath", file);
 
-            TestUtil.Call(main, "bkwPngList_DoWork", null, null);
-            TestUtil.Call(main, "bkwPngList_RunWorkerCompleted", null, null);
+            TestUtil.Call(main, "bwPngList_DoWork", null, null);
+            TestUtil.Call(main, "bwPngList_RunWorkerCompleted", null, null);
 
             DataTable table = TestUtil.Get<DataSet>(main, "dsPngList").Tables["PngList"];
             Assert.Equal(2, table.Rows.Count);
