@@ -30,8 +30,7 @@ namespace Sims4ModManage
             byte _bin15 = 0x74;
             byte _bin16 = 0x3E;
             //获取文件长度
-            int isize = 0;
-            isize = (int)SaveBinaryFile.Length;
+            int isize = (int)SaveBinaryFile.Length;
             int intSucceedNum = 0;
             bool IsBool = true;
             bool IsBool1 = false;

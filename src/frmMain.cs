@@ -1103,8 +1103,7 @@ namespace Sims4ModManage
                 // 使用WinRAR打开命令(32为系统下： "C:\Program Files\WinRAR\WinRAR.exe" "%1")(64为系统下："C:\Program Files (x86)\WinRAR\WinRAR.exe" "%1")(去除左侧1位右侧6位)           
                 RegistryKey regClass = Registry.ClassesRoot.OpenSubKey(@"Applications\WinRAR.exe\shell\open\command");
                 object obj = regClass.GetValue("");
-                string WinraRegClass;
-                WinraRegClass = obj.ToString();
+                string WinraRegClass = obj.ToString();
                 regClass.Close();
                 // 去除左侧1位右侧6位
                 WinraRegClass = WinraRegClass.Substring(1, (WinraRegClass.Length - 7));
@@ -1565,7 +1564,7 @@ namespace Sims4ModManage
                 }
                 else
                 {
-                    // All callers shown pass isRoot false, so Text is the last path segment:
+                    // All callers pass isRoot false, so Text is the last path segment:
                     // "...\Mods\Hair" gives "Hair".
                     Text = Path.GetFileName(text);
                 }
