@@ -758,10 +758,9 @@ namespace Sims4ModManage
             Settings.Default.Save();
             #endregion
             #region 退出逻辑控制，在托管环境中还原相关资源
-            ImageUtility im = iu;
-            if(im.msPng != null)
+            if(iu.msPng != null)
             {
-                im.msPng.Dispose();
+                iu.msPng.Dispose();
             }
             File.Delete(Application.StartupPath + "\\tmp.dat");
             File.Delete(Application.StartupPath + "\\tmp.png");
